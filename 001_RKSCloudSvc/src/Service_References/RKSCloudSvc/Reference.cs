@@ -370,6 +370,50 @@ namespace RKSDemoClient.RKSCloudSvc {
     
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ServiceModel.ServiceContractAttribute(ConfigurationName="RKSCloudSvc.IRKSVNet")]
+    public interface IRKSVNet {
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IRKSVNet/SignSHA2", ReplyAction="http://tempuri.org/IRKSVNet/SignSHA2Response")]
+        RKSDemoClient.RKSCloudSvc.RetVal SignSHA2(string username, string password, string companyGUID, string cashboxID, string base64sha, ref string signatureResult);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IRKSVNet/SignReceipt", ReplyAction="http://tempuri.org/IRKSVNet/SignReceiptResponse")]
+        RKSDemoClient.RKSCloudSvc.RetVal SignReceipt(string username, string password, string companyGUID, string cashboxID, RKSDemoClient.RKSCloudSvc.RKSVReceipt receipt, ref string jwsCompactResult);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IRKSVNet/GetCashboxes", ReplyAction="http://tempuri.org/IRKSVNet/GetCashboxesResponse")]
+        RKSDemoClient.RKSCloudSvc.RetVal GetCashboxes(string username, string password, string companyGUID, ref string[] cashboxes);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IRKSVNet/GetCashboxCertificate", ReplyAction="http://tempuri.org/IRKSVNet/GetCashboxCertificateResponse")]
+        RKSDemoClient.RKSCloudSvc.RetVal GetCashboxCertificate(string username, string password, string companyGUID, string cashboxID, ref string certificate);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IRKSVNet/GetCashboxCertificateWithSerial", ReplyAction="http://tempuri.org/IRKSVNet/GetCashboxCertificateWithSerialResponse")]
+        RKSDemoClient.RKSCloudSvc.RetVal GetCashboxCertificateWithSerial(string username, string password, string companyGUID, string cashboxID, ref string certificate, ref string serialNumber);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IRKSVNet/ChangePassword", ReplyAction="http://tempuri.org/IRKSVNet/ChangePasswordResponse")]
+        RKSDemoClient.RKSCloudSvc.RetVal ChangePassword(string username, string password, string companyGUID, string newPassword);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IRKSVNet/ChangeAesKey", ReplyAction="http://tempuri.org/IRKSVNet/ChangeAesKeyResponse")]
+        RKSDemoClient.RKSCloudSvc.RetVal ChangeAesKey(string username, string password, string companyGUID, string kassaId, string aesKeyBase64);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IRKSVNet/CreateCashboxes", ReplyAction="http://tempuri.org/IRKSVNet/CreateCashboxesResponse")]
+        RKSDemoClient.RKSCloudSvc.RetVal CreateCashboxes(string username, string password, string companyGUID, string[] cashboxId, string[] aesKeys);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IRKSVNet/GetSignatureLimit", ReplyAction="http://tempuri.org/IRKSVNet/GetSignatureLimitResponse")]
+        RKSDemoClient.RKSCloudSvc.RetVal GetSignatureLimit(string username, string password, string companyGUID, string cashboxId, ref long currentValue, ref long currentLimitValue, ref System.DateTime validThrough);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IRKSVNet/GetDEPExport", ReplyAction="http://tempuri.org/IRKSVNet/GetDEPExportResponse")]
+        RKSDemoClient.RKSCloudSvc.RetVal GetDEPExport(string username, string password, string companyGUID, string cashboxId, string emailAddress, System.DateTime from, System.DateTime to);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IRKSVNet/GetServiceVersion", ReplyAction="http://tempuri.org/IRKSVNet/GetServiceVersionResponse")]
+        RKSDemoClient.RKSCloudSvc.RetVal GetServiceVersion();
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IRKSVNet/ConvertJWSCompactToQrJpeg", ReplyAction="http://tempuri.org/IRKSVNet/ConvertJWSCompactToQrJpegResponse")]
+        RKSDemoClient.RKSCloudSvc.RetVal ConvertJWSCompactToQrJpeg(string username, string password, string companyGUID, string jwsCompactResult, ref string qrJpeg);
+        
+        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IRKSVNet/Test0r", ReplyAction="http://tempuri.org/IRKSVNet/Test0rResponse")]
+        RKSDemoClient.RKSCloudSvc.RetVal Test0r(string s);
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     public partial class RKSVNetClient : System.ServiceModel.ClientBase<RKSDemoClient.RKSCloudSvc.IRKSVNet>, RKSDemoClient.RKSCloudSvc.IRKSVNet {
         
