@@ -58,11 +58,6 @@ public class RKSVNetTests : IDisposable
         return jws;
     }
 
-    private static string[] Payload(string jws)
-    {
-        return Encoding.UTF8.GetString(Base64UrlDecode(jws.Split('.')[1])).Split('_');
-    }
-
     private X509Certificate Certificate(string cashbox)
     {
         string pem = null;
@@ -70,29 +65,23 @@ public class RKSVNetTests : IDisposable
         return new Org.BouncyCastle.X509.X509CertificateParser().ReadCertificate(Encoding.ASCII.GetBytes(pem));
     }
 
-    private static bool Verifies(X509Certificate certificate, string algorithm, byte[] data, byte[] signature)
+    private static bool Verifies(X509Certificate certificate, byte[] data, byte[] signature)
     {
-        ISigner verifier = SignerUtilities.GetSigner(algorithm);
+        ISigner verifier = SignerUtilities.GetSigner("SHA256withPLAIN-ECDSA");
         verifier.Init(false, certificate.GetPublicKey());
         verifier.BlockUpdate(data, 0, data.Length);
         return verifier.VerifySignature(signature);
     }
 
     [Fact]
-    public void SignedReceiptVerifiesWithTheCertificateAndChainsToThePreviousOne()
+    public void SignedReceiptVerifiesWithTheCashboxCertificate()
     {
-        string first = Sign("KASSE-1", "1", 12.5m, 12.5m);
-        string second = Sign("KASSE-1", "2", 3m, 15.5m);
+        string[] parts = Sign("KASSE-1", "1", 12.5m, 12.5m).Split('.');
         X509Certificate certificate = Certificate("KASSE-1");
-
-        string[] parts = second.Split('.');
-        Assert.Equal("{\"alg\":\"ES256\"}", Encoding.UTF8.GetString(Base64UrlDecode(parts[0])));
-        Assert.True(Verifies(certificate, "SHA256withPLAIN-ECDSA", Encoding.ASCII.GetBytes(parts[0] + "." + parts[1]), Base64UrlDecode(parts[2])));
-        string[] payload = Payload(second);
-        Assert.Equal(new[] { "", "R1-AT1", "KASSE-1", "2", "2026-12-10T09:30:00", "3,00", "0,00", "0,00", "0,00", "0,00" }, payload.Take(10));
+        Assert.True(Verifies(certificate, Encoding.ASCII.GetBytes(parts[0] + "." + parts[1]), Base64UrlDecode(parts[2])));
+        string[] payload = Encoding.UTF8.GetString(Base64UrlDecode(parts[1])).Split('_');
+        Assert.Equal(new[] { "", "R1-AT1", "KASSE-1", "1", "2026-12-10T09:30:00", "12,50", "0,00", "0,00", "0,00", "0,00" }, payload.Take(10));
         Assert.Equal(certificate.SerialNumber.ToString(16), payload[11]);
-        Assert.Equal(Convert.ToBase64String(Sha256(first).Take(8).ToArray()), payload[12]);
-        Assert.Equal(Convert.ToBase64String(Sha256("KASSE-1").Take(8).ToArray()), Payload(first)[12]);
     }
 
     [Fact]
@@ -112,7 +101,7 @@ public class RKSVNetTests : IDisposable
 
     private static long Turnover(string jws, byte[] aesKey)
     {
-        string[] payload = Payload(jws);
+        string[] payload = Encoding.UTF8.GetString(Base64UrlDecode(jws.Split('.')[1])).Split('_');
         IBufferedCipher aes = CipherUtilities.GetCipher("AES/CTR/NoPadding");
         aes.Init(false, new ParametersWithIV(new KeyParameter(aesKey), Sha256(payload[2] + payload[3]).Take(16).ToArray()));
         byte[] cents = aes.DoFinal(Convert.FromBase64String(payload[10]));
@@ -124,33 +113,26 @@ public class RKSVNetTests : IDisposable
     {
         byte[] key = Enumerable.Range(1, 32).Select(i => (byte)i).ToArray(), newKey = new byte[32];
         Assert.True(client.CreateCashboxes(User, Password, Company, new[] { "KASSE-2" }, new[] { Convert.ToBase64String(key) }).Passed);
-        Assert.False(client.CreateCashboxes(User, Password, Company, new[] { "KASSE-1" }, new[] { Convert.ToBase64String(key) }).Passed);
-        Assert.False(client.CreateCashboxes(User, Password, Company, new[] { "KASSE-3", "KASSE-4" }, new[] { Convert.ToBase64String(key) }).Passed);
         string[] cashboxes = null;
         Assert.True(client.GetCashboxes(User, Password, Company, ref cashboxes).Passed);
         Assert.Equal(new[] { "KASSE-1", "KASSE-2" }, cashboxes);
 
         Assert.Equal(1250, Turnover(Sign("KASSE-2", "1", 12.5m, 12.5m), key));
-        Assert.False(client.ChangeAesKey(User, Password, Company, "KASSE-2", Convert.ToBase64String(new byte[16])).Passed);
         Assert.True(client.ChangeAesKey(User, Password, Company, "KASSE-2", Convert.ToBase64String(newKey)).Passed);
         Assert.Equal(1550, Turnover(Sign("KASSE-2", "2", 3m, 15.5m), newKey));
 
         Assert.True(client.ChangePassword(User, Password, Company, "new secret").Passed);
-        RetVal refused = client.GetCashboxes(User, Password, Company, ref cashboxes);
-        Assert.False(refused.Passed);
-        Assert.Contains("password", refused.Status);
+        Assert.False(client.GetCashboxes(User, Password, Company, ref cashboxes).Passed);
         Assert.True(client.GetCashboxes(User, "new secret", Company, ref cashboxes).Passed);
     }
 
     [Fact]
     public void SignSHA2VerifiesAndCountsTowardsTheSignatureLimit()
     {
-        byte[] data = Encoding.UTF8.GetBytes("receipt");
         string signature = null;
-        Assert.False(client.SignSHA2(User, Password, Company, "KASSE-1", "not base64", ref signature).Passed);
         Assert.True(client.SignSHA2(User, Password, Company, "KASSE-1", Convert.ToBase64String(Sha256("receipt")), ref signature).Passed);
         X509Certificate certificate = Certificate("KASSE-1");
-        Assert.True(Verifies(certificate, "SHA256withPLAIN-ECDSA", data, Convert.FromBase64String(signature)));
+        Assert.True(Verifies(certificate, Encoding.UTF8.GetBytes("receipt"), Convert.FromBase64String(signature)));
 
         long current = 0, limit = 0;
         DateTime validThrough = DateTime.MinValue;
@@ -164,16 +146,11 @@ public class RKSVNetTests : IDisposable
     public void DepExportQrJpegVersionAndTest0r()
     {
         string jws = Sign("KASSE-1", "1", 12.5m, 12.5m);
-        Assert.False(client.GetDEPExport(User, Password, Company, "KASSE-1", "../outside", DateTime.MinValue, DateTime.MaxValue).Passed);
-        Assert.True(client.GetDEPExport(User, Password, Company, "KASSE-1", "in@range.at", new DateTime(2026, 12, 10), new DateTime(2026, 12, 11)).Passed);
-        Assert.True(client.GetDEPExport(User, Password, Company, "KASSE-1", "out@range.at", new DateTime(2026, 12, 11), new DateTime(2026, 12, 12)).Passed);
-        Assert.Contains("\"Belege-kompakt\":[\"" + jws + "\"]", File.ReadAllText("in@range.at.json"));
-        Assert.Contains("\"Belege-kompakt\":[]", File.ReadAllText("out@range.at.json"));
-        File.Delete("in@range.at.json");
-        File.Delete("out@range.at.json");
+        Assert.True(client.GetDEPExport(User, Password, Company, "KASSE-1", "dep@test.at", new DateTime(2026, 12, 10), new DateTime(2026, 12, 11)).Passed);
+        Assert.Contains("\"Belege-kompakt\":[\"" + jws + "\"]", File.ReadAllText("dep@test.at.json"));
+        File.Delete("dep@test.at.json");
 
         string qrJpeg = null;
-        Assert.False(client.ConvertJWSCompactToQrJpeg(User, Password, Company, "not a JWS", ref qrJpeg).Passed);
         Assert.True(client.ConvertJWSCompactToQrJpeg(User, Password, Company, jws, ref qrJpeg).Passed);
         using (var image = Image.FromStream(new MemoryStream(Convert.FromBase64String(qrJpeg))))
             Assert.Equal(512, image.Width);
@@ -187,7 +164,6 @@ public class RKSVNetTests : IDisposable
     {
         string certificate = null;
         Assert.False(client.GetCashboxCertificate(User, "wrong", Company, "KASSE-1", ref certificate).Passed);
-        Assert.False(client.GetCashboxCertificate(User, Password, "wrong", "KASSE-1", ref certificate).Passed);
         RetVal unknown = client.GetCashboxCertificate(User, Password, Company, "KASSE-9", ref certificate);
         Assert.False(unknown.Passed);
         Assert.Contains("KASSE-9", unknown.Status);

@@ -373,43 +373,43 @@ namespace RKSDemoClient.RKSCloudSvc {
     [System.ServiceModel.ServiceContractAttribute(ConfigurationName="RKSCloudSvc.IRKSVNet")]
     public interface IRKSVNet {
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IRKSVNet/SignSHA2", ReplyAction="http://tempuri.org/IRKSVNet/SignSHA2Response")]
+        [System.ServiceModel.OperationContractAttribute()]
         RKSDemoClient.RKSCloudSvc.RetVal SignSHA2(string username, string password, string companyGUID, string cashboxID, string base64sha, ref string signatureResult);
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IRKSVNet/SignReceipt", ReplyAction="http://tempuri.org/IRKSVNet/SignReceiptResponse")]
+        [System.ServiceModel.OperationContractAttribute()]
         RKSDemoClient.RKSCloudSvc.RetVal SignReceipt(string username, string password, string companyGUID, string cashboxID, RKSDemoClient.RKSCloudSvc.RKSVReceipt receipt, ref string jwsCompactResult);
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IRKSVNet/GetCashboxes", ReplyAction="http://tempuri.org/IRKSVNet/GetCashboxesResponse")]
+        [System.ServiceModel.OperationContractAttribute()]
         RKSDemoClient.RKSCloudSvc.RetVal GetCashboxes(string username, string password, string companyGUID, ref string[] cashboxes);
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IRKSVNet/GetCashboxCertificate", ReplyAction="http://tempuri.org/IRKSVNet/GetCashboxCertificateResponse")]
+        [System.ServiceModel.OperationContractAttribute()]
         RKSDemoClient.RKSCloudSvc.RetVal GetCashboxCertificate(string username, string password, string companyGUID, string cashboxID, ref string certificate);
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IRKSVNet/GetCashboxCertificateWithSerial", ReplyAction="http://tempuri.org/IRKSVNet/GetCashboxCertificateWithSerialResponse")]
+        [System.ServiceModel.OperationContractAttribute()]
         RKSDemoClient.RKSCloudSvc.RetVal GetCashboxCertificateWithSerial(string username, string password, string companyGUID, string cashboxID, ref string certificate, ref string serialNumber);
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IRKSVNet/ChangePassword", ReplyAction="http://tempuri.org/IRKSVNet/ChangePasswordResponse")]
+        [System.ServiceModel.OperationContractAttribute()]
         RKSDemoClient.RKSCloudSvc.RetVal ChangePassword(string username, string password, string companyGUID, string newPassword);
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IRKSVNet/ChangeAesKey", ReplyAction="http://tempuri.org/IRKSVNet/ChangeAesKeyResponse")]
+        [System.ServiceModel.OperationContractAttribute()]
         RKSDemoClient.RKSCloudSvc.RetVal ChangeAesKey(string username, string password, string companyGUID, string kassaId, string aesKeyBase64);
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IRKSVNet/CreateCashboxes", ReplyAction="http://tempuri.org/IRKSVNet/CreateCashboxesResponse")]
+        [System.ServiceModel.OperationContractAttribute()]
         RKSDemoClient.RKSCloudSvc.RetVal CreateCashboxes(string username, string password, string companyGUID, string[] cashboxId, string[] aesKeys);
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IRKSVNet/GetSignatureLimit", ReplyAction="http://tempuri.org/IRKSVNet/GetSignatureLimitResponse")]
+        [System.ServiceModel.OperationContractAttribute()]
         RKSDemoClient.RKSCloudSvc.RetVal GetSignatureLimit(string username, string password, string companyGUID, string cashboxId, ref long currentValue, ref long currentLimitValue, ref System.DateTime validThrough);
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IRKSVNet/GetDEPExport", ReplyAction="http://tempuri.org/IRKSVNet/GetDEPExportResponse")]
+        [System.ServiceModel.OperationContractAttribute()]
         RKSDemoClient.RKSCloudSvc.RetVal GetDEPExport(string username, string password, string companyGUID, string cashboxId, string emailAddress, System.DateTime from, System.DateTime to);
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IRKSVNet/GetServiceVersion", ReplyAction="http://tempuri.org/IRKSVNet/GetServiceVersionResponse")]
+        [System.ServiceModel.OperationContractAttribute()]
         RKSDemoClient.RKSCloudSvc.RetVal GetServiceVersion();
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IRKSVNet/ConvertJWSCompactToQrJpeg", ReplyAction="http://tempuri.org/IRKSVNet/ConvertJWSCompactToQrJpegResponse")]
+        [System.ServiceModel.OperationContractAttribute()]
         RKSDemoClient.RKSCloudSvc.RetVal ConvertJWSCompactToQrJpeg(string username, string password, string companyGUID, string jwsCompactResult, ref string qrJpeg);
         
-        [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IRKSVNet/Test0r", ReplyAction="http://tempuri.org/IRKSVNet/Test0rResponse")]
+        [System.ServiceModel.OperationContractAttribute()]
         RKSDemoClient.RKSCloudSvc.RetVal Test0r(string s);
     }
     
