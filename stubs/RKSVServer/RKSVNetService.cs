@@ -92,12 +92,13 @@ namespace RKSVServer
             return null;
         }
 
-        private static byte[] AesKey(string aesKeyBase64)
+        // An AES-256 key or a SHA-256 hash: null unless the text is the base64 of 32 bytes.
+        private static byte[] FromBase64Of32Bytes(string base64)
         {
             try
             {
-                byte[] key = Convert.FromBase64String(aesKeyBase64);
-                return key.Length == 32 ? key : null;
+                byte[] bytes = Convert.FromBase64String(base64);
+                return bytes.Length == 32 ? bytes : null;
             }
             catch (Exception)
             {
@@ -132,10 +133,8 @@ namespace RKSVServer
             RetVal refused = Refuse(username, password, companyGUID, cashboxID, out cashbox);
             if (refused != null)
                 return refused;
-            byte[] hash;
-            try { hash = Convert.FromBase64String(base64sha); }
-            catch (Exception) { hash = null; }
-            if (hash == null || hash.Length != 32)
+            byte[] hash = FromBase64Of32Bytes(base64sha);
+            if (hash == null)
                 return Result(false, "base64sha is not the base64 of a 32-byte SHA-256 hash.");
             signatureResult = Convert.ToBase64String(Sign(cashbox, hash));
             return Result(true, "OK");
@@ -217,7 +216,7 @@ namespace RKSVServer
             RetVal refused = Refuse(username, password, companyGUID, kassaId, out cashbox);
             if (refused != null)
                 return refused;
-            byte[] key = AesKey(aesKeyBase64);
+            byte[] key = FromBase64Of32Bytes(aesKeyBase64);
             if (key == null)
                 return Result(false, "The AES key is not the base64 of 32 bytes.");
             cashbox.AesKey = key;
@@ -232,7 +231,7 @@ namespace RKSVServer
                 return refused;
             if (cashboxId == null || aesKeys == null || cashboxId.Length != aesKeys.Length)
                 return Result(false, "Cashbox ids and AES keys differ in number.");
-            byte[][] keys = aesKeys.Select(AesKey).ToArray();
+            byte[][] keys = aesKeys.Select(FromBase64Of32Bytes).ToArray();
             for (int i = 0; i < cashboxId.Length; i++)
             {
                 if (string.IsNullOrEmpty(cashboxId[i]) || cashboxes.ContainsKey(cashboxId[i]))
