@@ -22,10 +22,10 @@ namespace RKSVConvert
                 qrCodeControl.Height = 512;
 
                 var parts = jwstoken.Split('.');
-                var headerraw = Base64UrlDecode(parts[1]);
+                var payloadraw = Base64UrlDecode(parts[1]);
                 var signatureraw = Base64UrlDecode(parts[2]);
                 
-                qrCodeControl.Text = Encoding.UTF8.GetString(headerraw) + "_" + Convert.ToBase64String(signatureraw);
+                qrCodeControl.Text = Encoding.UTF8.GetString(payloadraw) + "_" + Convert.ToBase64String(signatureraw);
                 
                 qrCodeControl.DrawToBitmap(myBitMap, new Rectangle(0, 0, 512, 512));
                 
